@@ -1,0 +1,21 @@
+using System;
+
+namespace Galvorio.Torrelio.Ads.Instreamad
+{
+    /// <summary>
+    /// Holds the single int from onMediaStop, unchanged and read-only.
+    /// </summary>
+    public class MediaStopEventArgs : EventArgs
+    {
+        public MediaStopEventArgs(int p0)
+        {
+            this.p0 = p0;
+        }
+
+        int p0;
+        public int FirstValue
+        {
+            get { return p0; }
+        }
+    }
+}
