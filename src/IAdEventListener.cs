@@ -7,6 +7,12 @@ using Android.Graphics;
 
 using Java.Interop;
 namespace Galvorio.Torrelio.Ads {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.torrelio.ads']/interface[@name='my']"
+	[Register ("com/galvorio/torrelio/ads/my", "", "Galvorio.Torrelio.Ads.IAdEventListenerInvoker")]
+	public partial interface IAdEventListener : IJavaObject, IJavaPeerable {
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.torrelio.ads']/interface[@name='my']"
 	[global::Android.Runtime.Register ("com/galvorio/torrelio/ads/my", DoNotGenerateAcw=true)]
 	internal class IAdEventListenerInvoker : global::Java.Lang.Object, IAdEventListener {

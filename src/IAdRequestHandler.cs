@@ -7,6 +7,12 @@ using Android.Graphics;
 
 using Java.Interop;
 namespace Galvorio.Torrelio.Ads {
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.torrelio.ads']/interface[@name='mr']"
+	[Register ("com/galvorio/torrelio/ads/mr", "", "Galvorio.Torrelio.Ads.IAdRequestHandlerInvoker")]
+	public partial interface IAdRequestHandler : IJavaObject, IJavaPeerable {
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.galvorio.torrelio.ads']/interface[@name='mr']"
 	[global::Android.Runtime.Register ("com/galvorio/torrelio/ads/mr", DoNotGenerateAcw=true)]
 	internal class IAdRequestHandlerInvoker : global::Java.Lang.Object, IAdRequestHandler {

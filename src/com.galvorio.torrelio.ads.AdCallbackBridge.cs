@@ -9,7 +9,7 @@ using Java.Interop;
 namespace Galvorio.Torrelio.Ads {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvorio.torrelio.ads']/class[@name='iw']"
 	[Register ("com/galvorio/torrelio/ads/iw", DoNotGenerateAcw=true)]
-	public class AdCallbackBridge : AdJavaObject {
+	public class AdCallbackBridge : global::Java.Lang.Object {
 
 		/// <summary>
 		/// Managed peer for the Java class com/galvorio/torrelio/ads/iw. DoNotGenerateAcw means no

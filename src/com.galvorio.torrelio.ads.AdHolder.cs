@@ -7,7 +7,7 @@ using Java.Interop;
 namespace Galvorio.Torrelio.Ads {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvorio.torrelio.ads']/class[@name='ix']"
 	[Register ("com/galvorio/torrelio/ads/ix", DoNotGenerateAcw=true)]
-	public class AdHolder : AdJavaObject {
+	public class AdHolder : global::Java.Lang.Object {
 
 		/// <summary>
 		/// Exposes no members and only carries references to the Java type

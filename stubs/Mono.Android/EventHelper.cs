@@ -1,0 +1,33 @@
+// Stand-in for Java.Interop.EventHelper of Mono.Android (not the real runtime): the events of a
+// binding share one implementor per listener setter, handed to Java when it is created and taken
+// back when its last handler is removed.
+using System;
+
+namespace Java.Interop {
+
+	public static class EventHelper {
+
+		public static void AddEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor> creator, Action<TInterface> setListener, Action<TImplementor> add)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			if (implementor?.Target is not TImplementor impl) {
+				impl = creator ();
+				implementor = new WeakReference (impl, true);
+				setListener (impl);
+			}
+			add (impl);
+		}
+
+		public static void RemoveEventHandler<TInterface, TImplementor> (ref WeakReference implementor, Func<TImplementor, bool> empty, Action<TInterface> unsetListener, Action<TImplementor> remove)
+			where TImplementor : Java.Lang.Object, TInterface
+		{
+			if (implementor?.Target is not TImplementor impl)
+				return;
+			remove (impl);
+			if (!empty (impl))
+				return;
+			implementor = null;
+			unsetListener (impl);
+		}
+	}
+}
