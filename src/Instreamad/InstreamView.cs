@@ -339,5 +339,146 @@ namespace Galvorio.Torrelio.Ads.Instreamad {
 			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, null);
 		}
 
+
+#region "Event implementation for Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener"
+
+		global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor __CreateIInstreamMediaStateListenerImplementor ()
+		{
+			return new global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor (this);
+		}
+
+		WeakReference weak_implementor_SetInstreamMediaStateListener;
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.MediaCompletionEventArgs> MediaCompletion {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						__CreateIInstreamMediaStateListenerImplementor,
+						SetInstreamMediaStateListener,
+						__h => __h.OnMediaCompletionHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaStateListener (null),
+						__h => __h.OnMediaCompletionHandler -= value);
+			}
+		}
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.MediaErrorEventArgs> MediaError {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						__CreateIInstreamMediaStateListenerImplementor,
+						SetInstreamMediaStateListener,
+						__h => __h.OnMediaErrorHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaStateListener (null),
+						__h => __h.OnMediaErrorHandler -= value);
+			}
+		}
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.MediaPauseEventArgs> MediaPause {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						__CreateIInstreamMediaStateListenerImplementor,
+						SetInstreamMediaStateListener,
+						__h => __h.OnMediaPauseHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaStateListener (null),
+						__h => __h.OnMediaPauseHandler -= value);
+			}
+		}
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.MediaProgressEventArgs> MediaProgress {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						__CreateIInstreamMediaStateListenerImplementor,
+						SetInstreamMediaStateListener,
+						__h => __h.OnMediaProgressHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaStateListener (null),
+						__h => __h.OnMediaProgressHandler -= value);
+			}
+		}
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.MediaStartEventArgs> MediaStart {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						__CreateIInstreamMediaStateListenerImplementor,
+						SetInstreamMediaStateListener,
+						__h => __h.OnMediaStartHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaStateListener (null),
+						__h => __h.OnMediaStartHandler -= value);
+			}
+		}
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.MediaStopEventArgs> MediaStop {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						__CreateIInstreamMediaStateListenerImplementor,
+						SetInstreamMediaStateListener,
+						__h => __h.OnMediaStopHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaStateListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaStateListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaStateListener (null),
+						__h => __h.OnMediaStopHandler -= value);
+			}
+		}
+
+#endregion
+
+#region "Event implementation for Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListener"
+
+		global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListenerImplementor __CreateIInstreamMediaChangeListenerImplementor ()
+		{
+			return new global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListenerImplementor (this);
+		}
+
+		WeakReference weak_implementor_SetInstreamMediaChangeListener;
+
+		public event EventHandler<global::Galvorio.Torrelio.Ads.Instreamad.InstreamMediaChangeEventArgs> InstreamMediaChange {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaChangeListener,
+						__CreateIInstreamMediaChangeListenerImplementor,
+						SetInstreamMediaChangeListener,
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListener, global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListenerImplementor>(
+						ref weak_implementor_SetInstreamMediaChangeListener,
+						global::Galvorio.Torrelio.Ads.Instreamad.IInstreamMediaChangeListenerImplementor.__IsEmpty,
+						__v => SetInstreamMediaChangeListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+#endregion
 	}
 }
