@@ -292,8 +292,6 @@ namespace Android.Runtime {
 			return result;
 		}
 
-		internal static int GetArrayLength (IntPtr array) => ((delegate* unmanaged<IntPtr, IntPtr, int>) Fn (171)) (Env, array);
-
 		internal static IntPtr NewObjectArray (int length, IntPtr elementClass)
 		{
 			IntPtr result = ((delegate* unmanaged<IntPtr, int, IntPtr, IntPtr, IntPtr>) Fn (172)) (Env, length, elementClass, IntPtr.Zero);
