@@ -350,17 +350,54 @@ namespace Android.Runtime {
 				.Where (name => name != null)
 				.ToArray ();
 			var create = Method (ProxyClass, "create", "([Ljava/lang/String;)Ljava/lang/Object;", true);
-			IntPtr names = NewObjectArray (interfaces.Length, Class ("java/lang/String"));
+			IntPtr names = NewStringArray (interfaces);
 			try {
-				for (int i = 0; i < interfaces.Length; i++) {
-					IntPtr name = NewString (interfaces [i]);
-					SetObjectArrayElement (names, i, name);
-					DeleteLocalRef (name);
-				}
 				return CallStaticObjectMethod (create.Class, create.Id, &names);
 			} finally {
 				DeleteLocalRef (names);
 			}
+		}
+
+		static readonly ConcurrentDictionary<Type, IntPtr> callableWrappers = new ();
+
+		/// <summary>
+		/// The Java class of a managed subclass of the bound class baseClass, written once per type:
+		/// it overrides the bound void methods that the type overrides, so Java's calls reach them.
+		/// </summary>
+		internal static IntPtr GetCallableWrapper (Type type, string baseClass, string constructorSignature)
+		{
+			return callableWrappers.GetOrAdd (type, _ => {
+				string[] overrides = type.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+					.Where (m => !Java.Interop.TypeManager.IsBinding (m.DeclaringType))
+					.Select (m => m.GetBaseDefinition ().GetCustomAttribute<RegisterAttribute> (false))
+					.Where (r => r?.Signature != null && r.Signature.EndsWith (")V", StringComparison.Ordinal))
+					.Select (r => r.Name + r.Signature)
+					.ToArray ();
+				string simpleName = type.FullName.Substring (type.Namespace == null ? 0 : type.Namespace.Length + 1).Replace ('+', '_');
+				string javaName = type.Namespace == null ? simpleName : type.Namespace.ToLowerInvariant () + "." + simpleName;
+				var define = Method ("mono/android/CallableWrappers", "define", "(Ljava/lang/String;Ljava/lang/String;Ljava/lang/String;[Ljava/lang/String;)Ljava/lang/Class;", true);
+				IntPtr* args = stackalloc IntPtr [4] { NewString (javaName), NewString (baseClass), NewString (constructorSignature), NewStringArray (overrides) };
+				try {
+					IntPtr klass = CallStaticObjectMethod (define.Class, define.Id, args);
+					IntPtr global = NewGlobalRef (klass);
+					DeleteLocalRef (klass);
+					return global;
+				} finally {
+					for (int i = 0; i < 4; i++)
+						DeleteLocalRef (args [i]);
+				}
+			});
+		}
+
+		static IntPtr NewStringArray (string[] values)
+		{
+			IntPtr array = NewObjectArray (values.Length, Class ("java/lang/String"));
+			for (int i = 0; i < values.Length; i++) {
+				IntPtr value = NewString (values [i]);
+				SetObjectArrayElement (array, i, value);
+				DeleteLocalRef (value);
+			}
+			return array;
 		}
 	}
 

@@ -93,9 +93,13 @@ namespace Java.Interop {
 
 			IntPtr Id (string encodedMember) => GetMethodId (ids, encodedMember, (name, signature) => JNIEnv.GetMethodID (members.Class, name, signature));
 
+			/// <summary>On a managed subclass the call is non-virtual, so that its override can call base.</summary>
 			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
 			{
-				JNIEnv.CallVoidMethod (self.PeerReference.Handle, Id (encodedMember), (JValue*) parameters);
+				if (TypeManager.IsBinding (self.GetType ()))
+					JNIEnv.CallVoidMethod (self.PeerReference.Handle, Id (encodedMember), (JValue*) parameters);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (self.PeerReference.Handle, members.Class, Id (encodedMember), parameters);
 			}
 
 			public bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
@@ -109,14 +113,13 @@ namespace Java.Interop {
 			}
 
 			/// <summary>
-			/// Allocates the Java object; FinishCreateInstance runs its constructor once the managed
-			/// peer holds the handle.
+			/// Allocates the Java object, of the callable wrapper's class for a managed subclass;
+			/// FinishCreateInstance runs its constructor once the managed peer holds the handle.
 			/// </summary>
 			public JniObjectReference StartCreateInstance (string constructorSignature, Type declaringType, JniArgumentValue* parameters)
 			{
-				if (declaringType != members.ManagedPeerType)
-					throw new NotSupportedException ("The stand-in runtime has no Java callable wrapper for " + declaringType + ", a managed subclass of a bound class.");
-				return new JniObjectReference (JNIEnv.AllocObject (members.Class));
+				IntPtr klass = declaringType == members.ManagedPeerType ? members.Class : JNIEnv.GetCallableWrapper (declaringType, members.jniPeerTypeName, constructorSignature);
+				return new JniObjectReference (JNIEnv.AllocObject (klass));
 			}
 
 			public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)

@@ -1,6 +1,7 @@
 // Stand-in for Mono.Android's Java.Interop.TypeManager (not the real runtime): maps Java classes to
 // managed types, builds managed peers for Java objects, and dispatches calls that Java makes on the
-// proxies of managed implementations to the bindings' n_... handlers.
+// proxies of managed implementations and on the callable wrappers of managed subclasses to the
+// bindings' n_... handlers.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -106,9 +107,9 @@ namespace Java.Interop {
 		}
 
 		/// <summary>
-		/// PeerProxy.invoke: Java called a method of a managed implementation's proxy. The interface
-		/// method with that Register name and signature leads to its connector's n_... handler.
-		/// Exceptions go back to Java.
+		/// PeerProxy.invoke: Java called a method of a managed implementation's proxy or of a managed
+		/// subclass's callable wrapper. The interface or bound class method with that Register name
+		/// and signature leads to its connector's n_... handler. Exceptions go back to Java.
 		/// </summary>
 		[UnmanagedCallersOnly]
 		internal static IntPtr Dispatch (IntPtr jnienv, IntPtr klass, IntPtr self, IntPtr name, IntPtr signature, IntPtr args)
@@ -119,6 +120,7 @@ namespace Java.Interop {
 				Lang.Object peer = Lang.Object.PeekPeer (self, typeof (Lang.Object))
 					?? throw new InvalidOperationException ("No managed peer for " + JNIEnv.GetClassNameFromInstance (self));
 				MethodInfo declared = peer.GetType ().GetInterfaces ().SelectMany (i => i.GetMethods ())
+					.Concat (peer.GetType ().GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Select (m => m.GetBaseDefinition ()))
 					.FirstOrDefault (m => m.GetCustomAttribute<RegisterAttribute> () is RegisterAttribute r && r.Name == method && r.Signature == jniSignature)
 					?? throw new MissingMethodException (peer.GetType () + " implements no Java method " + method + jniSignature);
 				Delegate handler = handlers.GetOrAdd (declared, GetHandler);

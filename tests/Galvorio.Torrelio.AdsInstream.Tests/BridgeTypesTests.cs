@@ -4,6 +4,7 @@ using Android.App;
 using Android.Runtime;
 using Galvorio.Openalliance.Ad.Inter.Data;
 using Galvorio.Torrelio.Ads;
+using Java.Interop;
 using Xunit;
 
 namespace Galvorio.Torrelio.AdsInstream.Tests {
@@ -17,7 +18,7 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 
 	public class AdCallbackBridgeTests {
 
-		class RequestHandler : Java.Lang.Object, IAdRequestHandler {
+		internal class RequestHandler : Java.Lang.Object, IAdRequestHandler {
 		}
 
 		readonly AdCallbackBridge bridge = new AdCallbackBridge (Application.Context, new RequestHandler ());
@@ -53,6 +54,84 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 				call ();
 				Assert.Equal (record, bridge.ToString ());
 			}
+		}
+	}
+
+	public class AdCallbackBridgeSubclassTests {
+
+		class Bridge : AdCallbackBridge {
+			public readonly List<object> Calls = new ();
+
+			public Bridge () : base (Application.Context, new AdCallbackBridgeTests.RequestHandler ())
+			{
+			}
+
+			public override void Code (long p0, int p1, Java.Lang.Integer p2)
+			{
+				Calls.Add ($"Code({p0},{p1},{p2})");
+				base.Code (p0, p1, p2);
+			}
+
+			public override void Code (string p0)
+			{
+				Calls.Add (p0);
+				base.Code (p0);
+			}
+
+			public override void Code (AdDataEntry p0)
+			{
+				Calls.Add (p0);
+				base.Code (p0);
+			}
+
+			public override void Dispatch ()
+			{
+				Calls.Add ("Dispatch");
+				base.Dispatch ();
+			}
+		}
+
+		readonly Bridge bridge = new Bridge ();
+
+		/// <summary>A JNI call on the bridge's Java object, as the SDK makes it.</summary>
+		unsafe void CallFromJava (string name, string signature, params JniArgumentValue [] args)
+		{
+			IntPtr klass = JNIEnv.GetObjectClass (bridge.Handle);
+			fixed (JniArgumentValue* values = args)
+				JNIEnv.CallVoidMethod (bridge.Handle, JNIEnv.GetMethodID (klass, name, signature), (JValue*) values);
+			JNIEnv.DeleteLocalRef (klass);
+		}
+
+		[Fact]
+		public void JavaCallsReachTheOverridesAndTheirBaseCallsReachTheJavaBody ()
+		{
+			var entry = Java.Lang.Object.GetObject<AdDataEntry> (JavaObjects.Create ("com/galvorio/openalliance/ad/inter/data/m"), JniHandleOwnership.TransferLocalRef);
+			var calls = new List<(string Name, string Signature, JniArgumentValue [] Args, string Record)> {
+				("Code", "(JILjava/lang/Integer;)V", new [] { new JniArgumentValue (7L), new JniArgumentValue (3), new JniArgumentValue (new Java.Lang.Integer (5).Handle) }, "Code(7,3,5)"),
+				("Code", "(Ljava/lang/String;)V", new [] { new JniArgumentValue (IntPtr.Zero) }, "Code(null)"),
+				("Code", "(Lcom/galvorio/openalliance/ad/inter/data/m;)V", new [] { new JniArgumentValue (entry.Handle) }, $"Code({entry})"),
+				("V", "()V", new JniArgumentValue [0], "V()"),
+			};
+
+			foreach (var (name, signature, args, record) in calls) {
+				CallFromJava (name, signature, args);
+				Assert.Equal (record, bridge.ToString ());
+			}
+
+			Assert.Equal (4, bridge.Calls.Count);
+			Assert.Equal ("Code(7,3,5)", bridge.Calls [0]);
+			Assert.Null (bridge.Calls [1]);
+			Assert.Same (entry, bridge.Calls [2]);
+			Assert.Equal ("Dispatch", bridge.Calls [3]);
+		}
+
+		[Fact]
+		public void OverloadThatIsNotOverriddenRunsTheJavaBody ()
+		{
+			CallFromJava ("Code", "(JI)V", new JniArgumentValue (5L), new JniArgumentValue (6));
+
+			Assert.Equal ("Code(5,6)", bridge.ToString ());
+			Assert.Empty (bridge.Calls);
 		}
 	}
 

@@ -1,5 +1,6 @@
 // Stand-in for the Java side of the .NET for Android runtime (not the real runtime): the Java peer
 // of a managed implementation of Java interfaces is a Proxy whose calls go to the managed runtime.
+// The callable wrappers that CallableWrappers writes, in class loaders of their own, call it too.
 package mono.android;
 
 import java.lang.reflect.InvocationHandler;
@@ -9,7 +10,7 @@ import java.lang.reflect.Proxy;
 public final class PeerProxy implements InvocationHandler {
 
     /** Registered by the managed runtime: runs the managed method with that name and JNI signature. */
-    static native Object invoke(Object self, String name, String signature, Object[] args);
+    public static native Object invoke(Object self, String name, String signature, Object[] args);
 
     public static Object create(String[] interfaces) throws ClassNotFoundException {
         Class<?>[] types = new Class<?>[interfaces.length];
