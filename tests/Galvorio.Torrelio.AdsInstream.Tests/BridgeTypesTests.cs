@@ -14,6 +14,15 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 		public static IntPtr Create (string jniClassName) => JNIEnv.CreateInstance (jniClassName, "()V");
 
 		public const string Receiver = "com/galvorio/torrelio/ads/RecordingReceiver";
+
+		/// <summary>A JNI call on the Java object of a managed peer, as the SDK makes it.</summary>
+		public static unsafe void CallFromJava (Java.Lang.Object self, string name, string signature, params JniArgumentValue [] args)
+		{
+			IntPtr klass = JNIEnv.GetObjectClass (self.Handle);
+			fixed (JniArgumentValue* values = args)
+				JNIEnv.CallVoidMethod (self.Handle, JNIEnv.GetMethodID (klass, name, signature), (JValue*) values);
+			JNIEnv.DeleteLocalRef (klass);
+		}
 	}
 
 	public class AdCallbackBridgeTests {
@@ -93,15 +102,6 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 
 		readonly Bridge bridge = new Bridge ();
 
-		/// <summary>A JNI call on the bridge's Java object, as the SDK makes it.</summary>
-		unsafe void CallFromJava (string name, string signature, params JniArgumentValue [] args)
-		{
-			IntPtr klass = JNIEnv.GetObjectClass (bridge.Handle);
-			fixed (JniArgumentValue* values = args)
-				JNIEnv.CallVoidMethod (bridge.Handle, JNIEnv.GetMethodID (klass, name, signature), (JValue*) values);
-			JNIEnv.DeleteLocalRef (klass);
-		}
-
 		[Fact]
 		public void JavaCallsReachTheOverridesAndTheirBaseCallsReachTheJavaBody ()
 		{
@@ -114,7 +114,7 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 			};
 
 			foreach (var (name, signature, args, record) in calls) {
-				CallFromJava (name, signature, args);
+				JavaObjects.CallFromJava (bridge, name, signature, args);
 				Assert.Equal (record, bridge.ToString ());
 			}
 
@@ -128,7 +128,7 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 		[Fact]
 		public void OverloadThatIsNotOverriddenRunsTheJavaBody ()
 		{
-			CallFromJava ("Code", "(JI)V", new JniArgumentValue (5L), new JniArgumentValue (6));
+			JavaObjects.CallFromJava (bridge, "Code", "(JI)V", new JniArgumentValue (5L), new JniArgumentValue (6));
 
 			Assert.Equal ("Code(5,6)", bridge.ToString ());
 			Assert.Empty (bridge.Calls);
@@ -164,22 +164,16 @@ namespace Galvorio.Torrelio.AdsInstream.Tests {
 		}
 
 		[Fact]
-		public unsafe void ManagedReceiverIsCalledFromJavaThroughTheInvokerHandlers ()
+		public void ManagedReceiverIsCalledFromJavaThroughTheInvokerHandlers ()
 		{
 			var receiver = new Receiver ();
-			IntPtr klass = JNIEnv.GetObjectClass (receiver.Handle);
 			var calls = new (string Name, string Signature, int [] Args) [] {
 				("I", "(I)V", new [] { 1 }), ("V", "(I)V", new [] { 2 }), ("Z", "(I)V", new [] { 3 }),
 				("Code", "(I)V", new [] { 4 }), ("Code", "(II)V", new [] { 5, 6 }), ("Code", "(III)V", new [] { 7, 8, 9 }),
 			};
 
-			foreach (var (name, signature, args) in calls) {
-				JValue* values = stackalloc JValue [args.Length];
-				for (int i = 0; i < args.Length; i++)
-					values [i] = new JValue (args [i]);
-				JNIEnv.CallVoidMethod (receiver.Handle, JNIEnv.GetMethodID (klass, name, signature), values);
-			}
-			JNIEnv.DeleteLocalRef (klass);
+			foreach (var (name, signature, args) in calls)
+				JavaObjects.CallFromJava (receiver, name, signature, Array.ConvertAll (args, arg => new JniArgumentValue (arg)));
 
 			Assert.Equal (new [] { "SetIndex(1)", "SetValue(2)", "SetFlag(3)", "Code(4)", "Code(5,6)", "Code(7,8,9)" }, receiver.Calls);
 		}
