@@ -37,9 +37,7 @@ namespace Java.Interop {
 	public sealed class JniType {
 		internal JniType (string jniName)
 		{
-			IntPtr local = JNIEnv.FindClass (jniName);
-			PeerReference = new JniObjectReference (JNIEnv.NewGlobalRef (local));
-			JNIEnv.DeleteLocalRef (local);
+			PeerReference = new JniObjectReference (JNIEnv.Class (jniName));
 		}
 
 		public JniObjectReference PeerReference { get; }

@@ -78,7 +78,8 @@ public final class CallableWrappers {
 
     static String arguments(String signature) {
         StringBuilder arguments = new StringBuilder();
-        for (int i = 0; i < types(signature).size(); i++)
+        int count = types(signature).size();
+        for (int i = 0; i < count; i++)
             arguments.append(i == 0 ? "" : ", ").append('p').append(i);
         return arguments.toString();
     }
