@@ -111,7 +111,7 @@ namespace Galvorio.Torrelio.Ads {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null p0 is passed to Java as a null reference.
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Keeps p0 reachable until Java returns, so a finalizer cannot release its handle
@@ -217,7 +217,7 @@ namespace Galvorio.Torrelio.Ads {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (p0);
 				__args [1] = new JniArgumentValue (p1);
-				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
+				__args [2] = new JniArgumentValue ((p2 == null) ? IntPtr.Zero : p2.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				// Only p2 is a reference. p0 and p1 are passed by value and need no KeepAlive.
@@ -264,7 +264,7 @@ namespace Galvorio.Torrelio.Ads {
 
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
 				// GetType() is used rather than typeof(AdCallbackBridge). For a managed subclass
 				// this creates its generated Java type, so Java calls reach the overrides.

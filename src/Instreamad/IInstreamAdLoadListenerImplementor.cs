@@ -21,7 +21,7 @@ namespace Galvorio.Torrelio.Ads.Instreamad
 			global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/galvorio/torrelio/ads/instreamad/InstreamAdLoadListenerImplementor", "()V"),
 			JniHandleOwnership.TransferLocalRef)
 		{
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			this.sender = sender;
 		}
 
@@ -48,7 +48,7 @@ namespace Galvorio.Torrelio.Ads.Instreamad
 		/// </summary>
 		internal static bool __IsEmpty (IInstreamAdLoadListenerImplementor value)
 		{
-			return value.OnAdFailedHandler == null && value.OnAdLoadedHandler == null ? true : false;
+			return value.OnAdFailedHandler == null && value.OnAdLoadedHandler == null;
 		}
 	}
 

@@ -19,7 +19,7 @@ namespace Galvorio.Torrelio.Ads.Instreamad
 			global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/galvorio/torrelio/ads/instreamad/InstreamMediaChangeListenerImplementor", "()V"),
 			JniHandleOwnership.TransferLocalRef)
 		{
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			this.sender = sender;
 		}
 
@@ -36,7 +36,7 @@ namespace Galvorio.Torrelio.Ads.Instreamad
 		internal static bool __IsEmpty (IInstreamMediaChangeListenerImplementor value)
 		{
 			// True when no handler is attached.
-			return value.Handler == null ? true : false;
+			return value.Handler == null;
 		}
 	}
 

@@ -42,15 +42,15 @@ namespace Galvorio.Torrelio.Ads.Instreamad {
 			{
 				const string __id = "(Landroid/content/Context;Ljava/lang/String;)V";
 
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+				if (Handle != IntPtr.Zero)
 					return;
 
 				IntPtr native_adId = JNIEnv.NewString (adId);
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-					__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+					__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : context.Handle);
 					__args [1] = new JniArgumentValue (native_adId);
-					var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), __args);
+					var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
 					SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 					_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
 				} finally {
